@@ -437,6 +437,7 @@ namespace VisualDebugTool
             // Any other text is used as a DataView RowFilter expression over the table's column
             // names.
             DataView dataView = dt.DefaultView;
+            status_tips.Text = "命令完成";
             try
             {
                 dataView.RowFilter = command;
@@ -463,7 +464,6 @@ namespace VisualDebugTool
             }
 
             this.SetDataStatisticsInfo(dt.Rows.Count, dataGridView_MianData.Rows.Count);
-            status_tips.Text = "命令完成";
 
         }
 
