@@ -14,8 +14,7 @@ namespace VisualDebugTool.Tests
                 int port = RunningForm.FreePort();
                 server.UseDialog("作为服务器ToolStripMenuItem", "asserverForm", port, "btn_start");
                 client.UseDialog("连接服务器ToolStripMenuItem", "connserver", port, "btn_connect");
-                var serverLog = server.Get<TextBox>("txt_log");
-                Assert.True(server.WaitFor(() => serverLog.Text.Contains("客户端已连接")), serverLog.Text);
+                Assert.True(server.WaitFor(() => AsServerForm.server01.GetDicSocket().Count == 1));
 
                 server.Send(RunningForm.Msg("w", "来自服务器"));
                 var grid = client.Get<DataGridView>("dataGridView_MianData");

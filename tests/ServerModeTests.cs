@@ -23,6 +23,8 @@ namespace VisualDebugTool.Tests
                 client.StartClient("127.0.0.1", port, received.Add, s => { });
                 var log = app.Get<TextBox>("txt_log");
                 Assert.True(app.WaitFor(() => log.Text.Contains("客户端已连接")), log.Text);
+                // The server logs a client before it adds it to the clients it relays to.
+                Assert.True(app.WaitFor(() => AsServerForm.server01.GetDicSocket().Count == 1));
 
                 MSGEntity msg = RunningForm.Msg("l", "relay me");
                 app.Send(msg);
