@@ -99,8 +99,8 @@ namespace VisualDebugTool.Tests
         }
 
         /// <summary>
-        /// Opens the static TCP dialog from its menu item as a user does, with 127.0.0.1 and the
-        /// port filled in clicks the button, then closes the dialog.
+        /// Opens the static TCP dialog from its menu item as a user does, fills in 127.0.0.1 and the
+        /// port, clicks the button and closes the dialog.
         /// </summary>
         public Form UseDialog(string menuItem, string dialogField, int port, string button)
         {

@@ -1,5 +1,6 @@
 using System.Collections.Concurrent;
-using System.Threading;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using VisualDebugTool.TcpNetSocketModule;
@@ -40,7 +41,7 @@ namespace VisualDebugTool.Tests
             using (var app = new RunningForm())
             {
                 int port = RunningForm.FreePort();
-                var other = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, port);
+                var other = new TcpListener(IPAddress.Loopback, port);
                 other.Start();
                 try
                 {
