@@ -106,7 +106,7 @@ namespace VisualDebugTool.Tests
         {
             var dialog = (Form)typeof(FrmClientMain).GetField(dialogField, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             Form.BeginInvoke(new Action(() => Get<ToolStripMenuItem>(menuItem).PerformClick()));
-            WaitFor(() => dialog.Visible);
+            Xunit.Assert.True(WaitFor(() => dialog.Visible), "the dialog did not open");
             Do(() =>
             {
                 Field<TextBox>(dialog, "txt_ip").Text = "127.0.0.1";
@@ -114,7 +114,7 @@ namespace VisualDebugTool.Tests
                 Field<Button>(dialog, button).PerformClick();
                 dialog.Close();
             });
-            WaitFor(() => !dialog.Visible);
+            Xunit.Assert.True(WaitFor(() => !dialog.Visible), "the dialog did not close");
             return dialog;
         }
 
