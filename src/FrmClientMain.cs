@@ -652,6 +652,7 @@ namespace VisualDebugTool
             {
                 ConectServerForm.client01.StopClient();
             }
+            notifyIcon1.Visible = false;
         }
     }
 }
