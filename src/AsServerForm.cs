@@ -36,7 +36,7 @@ namespace VisualDebugTool
         {
             try
             {
-                // A stopped server can't start again, so every start makes a new one.
+                // Every start makes a new server.
                 TcpNetServer server = new TcpNetServer();
                 server.StartServer(txt_ip.Text, int.Parse(txt_port.Text), ClientConnect, ReceiveMsg, ClientClose);
                 server01 = server;
@@ -71,8 +71,7 @@ namespace VisualDebugTool
 
         private void ClientClose(Socket client)
         {
-            // Reading the endpoint of a socket that is closed already throws, so a socket is
-            // logged once. The server's client dictionary is left as it is.
+            // The server has already taken the socket out of its client dictionary.
             logToFrame("客户端已断开：" + client.RemoteEndPoint);
         }
     }

@@ -76,8 +76,6 @@ namespace VisualDebugTool
 
         private void ClientClose(Socket client)
         {
-            // Reading the endpoint of a socket that is closed already throws, so a close is
-            // logged once.
             logToFrame("与服务器的连接已断开：" + client.RemoteEndPoint);
         }
     }

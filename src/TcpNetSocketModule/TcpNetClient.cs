@@ -65,6 +65,8 @@ namespace VisualDebugTool.TcpNetSocketModule
         private void reciveMsg(object obj_clientSocket)
         {
             Socket clientSocket = obj_clientSocket as Socket;
+            // Text received after the last complete message.
+            string pending = "";
             while (flag_clientReceive)
             {
                 byte[] buffer = new byte[1024];
@@ -82,19 +84,26 @@ namespace VisualDebugTool.TcpNetSocketModule
                     }
                     if (flag_clientReceive == false)
                         break;
-                    // Each read is decoded as one complete Base64 message of at most 1024 bytes.
-                    // If a message is split across reads or merged with another, decoding throws,
-                    // and the catch closes the connection.
-                    string receiveMsg = Encoding.UTF8.GetString(buffer, 0, read);
-                    receiveMsg = Encoding.UTF8.GetString(
-     Convert.FromBase64String(receiveMsg));
-                    // The callback runs on the receive thread, not the UI thread.
-                    receiveMsgd(receiveMsg);
+                    // Each message is Base64 text ended by a line feed. Reads are joined until a
+                    // line feed arrives, so a message split across reads, or several in one read,
+                    // are each decoded whole.
+                    pending += Encoding.UTF8.GetString(buffer, 0, read);
+                    int end;
+                    while ((end = pending.IndexOf('\n')) >= 0)
+                    {
+                        string receiveMsg = Encoding.UTF8.GetString(
+     Convert.FromBase64String(pending.Substring(0, end)));
+                        pending = pending.Substring(end + 1);
+                        // The callback runs on the receive thread, not the UI thread.
+                        receiveMsgd(receiveMsg);
+                    }
                 }
                 catch (Exception err)
                 {
                     System.Diagnostics.Trace.WriteLine(err.ToString());
-                    CloseClientSocket(clientSocket);
+                    // After StopClient the socket is closed already.
+                    if (flag_clientReceive)
+                        CloseClientSocket(clientSocket);
                     break;
                 }
             }
@@ -118,9 +127,9 @@ namespace VisualDebugTool.TcpNetSocketModule
             try
             {
                 // Outgoing text is UTF-8 encoded, then Base64 encoded, and sent as the ASCII bytes
-                // of that Base64 string. This matches the decoding in reciveMsg.
+                // of that Base64 string and a line feed. This matches the decoding in reciveMsg.
                 msg = Convert.ToBase64String(Encoding.UTF8.GetBytes(msg), 0, Encoding.UTF8.GetBytes(msg).Length);
-                client.Send(Encoding.UTF8.GetBytes(msg));
+                client.Send(Encoding.UTF8.GetBytes(msg + "\n"));
             }
             catch (Exception err)
             {

@@ -61,6 +61,9 @@ namespace VisualDebugTool.TcpNetSocketModule
             server.Bind(endPoint);
             // Up to 10 pending connections can queue before Accept picks them up.
             server.Listen(10);
+            // A server stopped before starts again with both loops running.
+            flag_serverRun = true;
+            flag_clientReceive = true;
             Thread thClient = new Thread(ServerAcceptFun);
             thClient.Start(server);
             return server;
@@ -87,7 +90,8 @@ namespace VisualDebugTool.TcpNetSocketModule
                     // The connect callback runs before the socket is added to the dictionary. It
                     // runs on the accept thread.
                     this.clientConnSucess(clientSocket);
-                    dicSocket.Add(clientSocket.RemoteEndPoint.ToString(), clientSocket);
+                    lock (dicSocket)
+                        dicSocket.Add(clientSocket.RemoteEndPoint.ToString(), clientSocket);
 
                     Thread thReceiveMsg = new Thread(reciveMsg);
                     // Background threads do not keep the process alive after the main window
@@ -97,10 +101,12 @@ namespace VisualDebugTool.TcpNetSocketModule
                 }
                 catch (Exception err)
                 {
-                    // Any failure while accepting closes and disposes the listening socket.
+                    // Any failure while accepting closes and disposes the listening socket, and
+                    // the loop ends with it.
                     System.Diagnostics.Trace.WriteLine(err.ToString());
                     serverSocket.Close();
                     serverSocket.Dispose();
+                    break;
                 }
             }
         }
@@ -112,6 +118,8 @@ namespace VisualDebugTool.TcpNetSocketModule
         private void reciveMsg(object obj_clientSocket)
         {
             Socket clientSocket = obj_clientSocket as Socket;
+            // Text received after the last complete message.
+            string pending = "";
             while (flag_clientReceive)
             {
                 byte[] buffer = new byte[1024];
@@ -127,20 +135,27 @@ namespace VisualDebugTool.TcpNetSocketModule
                     }
                     if (flag_clientReceive == false)
                         break;
-                    // Each read is decoded as one complete Base64 message of at most 1024 bytes. A
-                    // message split across reads or merged with another fails to decode, and the
-                    // connection is closed.
-                    string receiveMsg = Encoding.UTF8.GetString(buffer, 0, read);
-                    receiveMsg = Encoding.UTF8.GetString(
-     Convert.FromBase64String(receiveMsg));
-                    // The callback runs on this client's receive thread, not the UI thread.
-                    receiveMsgd(receiveMsg);
+                    // Each message is Base64 text ended by a line feed. Reads are joined until a
+                    // line feed arrives, so a message split across reads, or several in one read,
+                    // are each decoded whole.
+                    pending += Encoding.UTF8.GetString(buffer, 0, read);
+                    int end;
+                    while ((end = pending.IndexOf('\n')) >= 0)
+                    {
+                        string receiveMsg = Encoding.UTF8.GetString(
+     Convert.FromBase64String(pending.Substring(0, end)));
+                        pending = pending.Substring(end + 1);
+                        // The callback runs on this client's receive thread, not the UI thread.
+                        receiveMsgd(receiveMsg);
+                    }
 
                 }
                 catch (Exception err)
                 {
                     System.Diagnostics.Trace.WriteLine(err.ToString());
-                    CloseClientSocket(clientSocket);
+                    // After StopServer the socket is closed already.
+                    if (flag_clientReceive)
+                        CloseClientSocket(clientSocket);
                     break;
                 }
             }
@@ -152,8 +167,9 @@ namespace VisualDebugTool.TcpNetSocketModule
         /// <returns></returns>
         public Dictionary<String, Socket> GetDicSocket()
         {
-            // Returns the live dictionary that the accept thread adds to, not a copy.
-            return dicSocket;
+            // Returns a copy, so callers can walk it while clients connect and leave.
+            lock (dicSocket)
+                return new Dictionary<String, Socket>(dicSocket);
         }
 
         /// <summary>
@@ -165,10 +181,10 @@ namespace VisualDebugTool.TcpNetSocketModule
         {
             try
             {
-                // UTF-8 text is Base64 encoded, and the ASCII bytes of that string are sent. This
-                // is the format reciveMsg expects.
+                // UTF-8 text is Base64 encoded, and the ASCII bytes of that string and a line feed
+                // are sent. This is the format reciveMsg expects.
                 msg = Convert.ToBase64String(Encoding.UTF8.GetBytes(msg), 0, Encoding.UTF8.GetBytes(msg).Length);
-                client.Send(Encoding.UTF8.GetBytes(msg));
+                client.Send(Encoding.UTF8.GetBytes(msg + "\n"));
             }
             catch (Exception err)
             {
@@ -193,7 +209,7 @@ namespace VisualDebugTool.TcpNetSocketModule
             flag_clientReceive = false;
             CloseServerSocket(server);
             // Each client's close callback fires here, once per socket in the dictionary.
-            foreach (var item in dicSocket)
+            foreach (var item in GetDicSocket())
             {
                 CloseClientSocket(item.Value);
             }
@@ -233,8 +249,11 @@ namespace VisualDebugTool.TcpNetSocketModule
                 return;
             try
             {
-                // The close callback runs first, while the socket is still open. Any exception
-                // from it or from Shutdown still leads to Close and Dispose in the catch.
+                // The socket leaves the dictionary, then the close callback runs while the socket
+                // is still open. Any exception from either or from Shutdown still leads to Close
+                // and Dispose in the catch.
+                lock (dicSocket)
+                    dicSocket.Remove(tempScoket.RemoteEndPoint.ToString());
                 clientClosed.Invoke(tempScoket);
                 tempScoket.Shutdown(SocketShutdown.Both);
                 tempScoket.Close();
