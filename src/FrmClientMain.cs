@@ -444,9 +444,9 @@ namespace VisualDebugTool
             }
             catch (Exception)
             {
-                // After a bad expression the grid is still refilled from whatever filter the view
-                // currently holds.
+                // After a bad expression the grid stays as it is.
                 status_tips.Text = "命令执行出错，请检查命令是否正确";
+                return;
             }
             // The refill copies rows out of the view, so row marks set in the grid are lost on
             // every filter.
@@ -581,8 +581,15 @@ namespace VisualDebugTool
         private void button2_Click(object sender, EventArgs e)
         {
             //解码
-            byte[] arr = Convert.FromBase64String(this.txt_yuanb64.Text);
-            this.txt_resb64.Text = Encoding.UTF8.GetString(arr);
+            try
+            {
+                byte[] arr = Convert.FromBase64String(this.txt_yuanb64.Text);
+                this.txt_resb64.Text = Encoding.UTF8.GetString(arr);
+            }
+            catch (FormatException)
+            {
+                status_tips.Text = "解码出错，请检查内容是否为Base64";
+            }
         }
 
         private void button3_Click(object sender, EventArgs e)

@@ -163,6 +163,7 @@ namespace VisualDebugTool.Tests
                     command.Text = "消息级别 ==";
                     filter.PerformClick();
                     Assert.Equal("命令执行出错，请检查命令是否正确", status.Text);
+                    Assert.Equal(0, grid.Rows.Count);
                 });
             }
         }
@@ -236,6 +237,9 @@ namespace VisualDebugTool.Tests
                     text.Text = "世界 ok";
                     app.Get<Button>("button3").PerformClick();
                     Assert.Equal("5LiW55WMIG9r", encoded.Text);
+                    encoded.Text = "你好";
+                    app.Get<Button>("button2").PerformClick();
+                    Assert.Equal("解码出错，请检查内容是否为Base64", app.Get<ToolStripStatusLabel>("status_tips").Text);
                 });
             }
         }
