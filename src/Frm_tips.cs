@@ -54,6 +54,7 @@ namespace VisualDebugTool
             if (time_er <= 0)
             {
                 Dispose();
+                return;
             }
             this.lbl_rest_time.Text = time_er + " s";
             time_er--;
