@@ -10,7 +10,7 @@ namespace VisualDebugTool
         /// <summary>
         /// Seconds left before the popup closes. It counts down once per tick from 8.
         /// </summary>
-        private short time_er = 8;
+        private short rest_time = 8;
         public Frm_tips(string title, string msg)
         {
             InitializeComponent();
@@ -25,20 +25,20 @@ namespace VisualDebugTool
 
         private void Frm_tips_Load(object sender, EventArgs e)
         {
-            int buttonsHeight = Screen.PrimaryScreen.Bounds.Height; //保存整个屏幕的高度
-            int barHeight = Screen.PrimaryScreen.WorkingArea.Height;//屏幕高度去除任务栏后的高度
+            int screenHeight = Screen.PrimaryScreen.Bounds.Height; //保存整个屏幕的高度
+            int workingAreaHeight = Screen.PrimaryScreen.WorkingArea.Height;//屏幕高度去除任务栏后的高度
 
-            int barWidth = Screen.PrimaryScreen.Bounds.Width;//屏幕宽度
+            int screenWidth = Screen.PrimaryScreen.Bounds.Width;//屏幕宽度
              
             //任务栏当前设置的高度
-            int h = buttonsHeight - barHeight;
+            int h = screenHeight - workingAreaHeight;
             // Places the popup in the bottom-right corner, just above the taskbar. With a
             // 1080-pixel screen and a 1040-pixel working area, h = 40 and Top = 1080 - 211 - 40 =
             // 829.
-            this.Top = buttonsHeight - 211 - h;
-            this.Left = barWidth - 379;
+            this.Top = screenHeight - 211 - h;
+            this.Left = screenWidth - 379;
             this.Opacity = 100;
-            // 1000 ms, so each tick takes one second off time_er.
+            // 1000 ms, so each tick takes one second off rest_time.
             timer1.Interval = 1000;
             this.timer1.Start();
         }
@@ -51,13 +51,13 @@ namespace VisualDebugTool
             {
                 return;
             }
-            if (time_er <= 0)
+            if (rest_time <= 0)
             {
                 Dispose();
                 return;
             }
-            this.lbl_rest_time.Text = time_er + " s";
-            time_er--;
+            this.lbl_rest_time.Text = rest_time + " s";
+            rest_time--;
         }
  
 
