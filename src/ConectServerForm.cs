@@ -71,7 +71,7 @@ namespace VisualDebugTool
         private void ReceiveMsg(string msg)
         {
             // The server sends the JSON of each MSGEntity it receives.
-            addRow((MSGEntity)JsonConvert.DeserializeObject(msg, typeof(MSGEntity)));
+            addRow(JsonConvert.DeserializeObject<MSGEntity>(msg));
         }
 
         private void ClientClose(Socket client)

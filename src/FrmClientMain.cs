@@ -142,7 +142,7 @@ namespace VisualDebugTool
                     "分组：{0}  ·  显示：{1}  ({2}%)",
                     allCount,
                     showCount,
-                    allCount <= 0 ? 0f : (float)showCount / (float)allCount * 100
+                    allCount <= 0 ? 0f : (float)showCount / allCount * 100
                     );
         }
 
@@ -220,16 +220,12 @@ namespace VisualDebugTool
                         if (Flag_Switch)
                         {
                             //得到存储的数据
-                            COPYDATASTRUCT mystr = new COPYDATASTRUCT();
-                            //获取类型
-                            Type mytype = mystr.GetType();
-                            //赋值数据给mystr变量
-                            mystr = (COPYDATASTRUCT)m.GetLParam(mytype);
+                            COPYDATASTRUCT mystr = (COPYDATASTRUCT)m.GetLParam(typeof(COPYDATASTRUCT));
                             //处理字符串
                             try
                             {
                                 //解析数据成对象
-                                MSGEntity msg = (MSGEntity)JsonConvert.DeserializeObject(mystr.lpData, typeof(MSGEntity));
+                                MSGEntity msg = JsonConvert.DeserializeObject<MSGEntity>(mystr.lpData);
                                 //判断是否启动弹窗
                                 if (Setting.isIncludeWords(msg.msgLevel + msg.msg + msg.other))
                                 {
@@ -263,8 +259,6 @@ namespace VisualDebugTool
                                 // is also written to the log tab.
                                 status_tips.Text = "接受到信息，但是产生了异常";
                                 exceptionInfo = ex.ToString();
-                                MSGEntity msg = new MSGEntity();
-                                msg.msg = mystr.lpData;
                                 this.LogToFrameInvoke(ex.ToString());
                             }
                         }
@@ -469,9 +463,8 @@ namespace VisualDebugTool
 
         private void cb_addition_KeyDown(object sender, KeyEventArgs e)
         {
-            // Key value 13 is Enter, which runs the same command as the filter button. The event
-            // args are passed as null.
-            if (e.KeyValue == 13)
+            // Enter runs the same command as the filter button. The event args are passed as null.
+            if (e.KeyCode == Keys.Enter)
             {
                 this.button1_Click(sender, null);
             }
