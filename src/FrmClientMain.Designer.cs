@@ -57,7 +57,7 @@ namespace VisualDebugTool
             this.cb_addition = new System.Windows.Forms.ComboBox();
             this.panel1 = new System.Windows.Forms.Panel();
             this.button1 = new System.Windows.Forms.Button();
-            this.base64tool = new System.Windows.Forms.TabControl();
+            this.tabControl_bottom = new System.Windows.Forms.TabControl();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.textBox_yuanData = new System.Windows.Forms.TextBox();
             this.tabPage2 = new System.Windows.Forms.TabPage();
@@ -89,7 +89,7 @@ namespace VisualDebugTool
             this.contextMenuStrip1.SuspendLayout();
             this.panel_top.SuspendLayout();
             this.panel1.SuspendLayout();
-            this.base64tool.SuspendLayout();
+            this.tabControl_bottom.SuspendLayout();
             this.tabPage1.SuspendLayout();
             this.tabPage2.SuspendLayout();
             this.tabPage3.SuspendLayout();
@@ -262,7 +262,7 @@ namespace VisualDebugTool
             // 
             // splitContainer_hor.Panel2
             // 
-            this.splitContainer_hor.Panel2.Controls.Add(this.base64tool);
+            this.splitContainer_hor.Panel2.Controls.Add(this.tabControl_bottom);
             this.splitContainer_hor.Size = new System.Drawing.Size(1251, 572);
             this.splitContainer_hor.SplitterDistance = 362;
             this.splitContainer_hor.SplitterWidth = 2;
@@ -390,18 +390,18 @@ namespace VisualDebugTool
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
-            // base64tool
+            // tabControl_bottom
             // 
-            this.base64tool.Controls.Add(this.tabPage1);
-            this.base64tool.Controls.Add(this.tabPage2);
-            this.base64tool.Controls.Add(this.tabPage3);
-            this.base64tool.Controls.Add(this.tp_logtxt);
-            this.base64tool.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.base64tool.Location = new System.Drawing.Point(0, 0);
-            this.base64tool.Name = "base64tool";
-            this.base64tool.SelectedIndex = 0;
-            this.base64tool.Size = new System.Drawing.Size(1249, 206);
-            this.base64tool.TabIndex = 0;
+            this.tabControl_bottom.Controls.Add(this.tabPage1);
+            this.tabControl_bottom.Controls.Add(this.tabPage2);
+            this.tabControl_bottom.Controls.Add(this.tabPage3);
+            this.tabControl_bottom.Controls.Add(this.tp_logtxt);
+            this.tabControl_bottom.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl_bottom.Location = new System.Drawing.Point(0, 0);
+            this.tabControl_bottom.Name = "tabControl_bottom";
+            this.tabControl_bottom.SelectedIndex = 0;
+            this.tabControl_bottom.Size = new System.Drawing.Size(1249, 206);
+            this.tabControl_bottom.TabIndex = 0;
             // 
             // tabPage1
             // 
@@ -610,7 +610,7 @@ namespace VisualDebugTool
             this.contextMenuStrip1.ResumeLayout(false);
             this.panel_top.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
-            this.base64tool.ResumeLayout(false);
+            this.tabControl_bottom.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);
             this.tabPage1.PerformLayout();
             this.tabPage2.ResumeLayout(false);
@@ -638,7 +638,7 @@ namespace VisualDebugTool
         private System.Windows.Forms.StatusStrip status_Main;
         private System.Windows.Forms.ToolStripStatusLabel status_tips;
         private System.Windows.Forms.SplitContainer splitContainer_hor;
-        private System.Windows.Forms.TabControl base64tool;
+        private System.Windows.Forms.TabControl tabControl_bottom;
         private System.Windows.Forms.TabPage tabPage1;
         private System.Windows.Forms.TabPage tabPage2;
         private System.Windows.Forms.ToolStripStatusLabel toolstrip_about;

@@ -227,7 +227,7 @@ namespace VisualDebugTool.Tests
             {
                 app.Do(() =>
                 {
-                    var tabs = app.Get<TabControl>("base64tool");
+                    var tabs = app.Get<TabControl>("tabControl_bottom");
                     tabs.SelectedTab = tabs.TabPages[2];
                     var encoded = app.Get<TextBox>("txt_yuanb64");
                     var text = app.Get<TextBox>("txt_resb64");

@@ -19,7 +19,7 @@ namespace VisualDebugTool.Tests
                     var grid = app.Get<DataGridView>("dataGridView_MianData");
                     Assert.Equal(7, grid.Columns.Count);
                     Assert.Equal(new[] { 0, 6 }, grid.Columns.Cast<DataGridViewColumn>().Where(c => !c.Visible).Select(c => c.Index));
-                    Assert.Equal(4, app.Get<TabControl>("base64tool").TabPages.Count);
+                    Assert.Equal(4, app.Get<TabControl>("tabControl_bottom").TabPages.Count);
                     Assert.Equal("分组：0  ·  显示：0  (0%)", app.Get<ToolStripStatusLabel>("toolStripStatusLabel_dataStatistics").Text);
                     Assert.Equal("已开启", app.Get<ToolStripStatusLabel>("toolStrip_switch").Text);
                 });

@@ -64,8 +64,8 @@ namespace VisualDebugTool.TcpNetSocketModule
             // A server stopped before starts again with both loops running.
             flag_serverRun = true;
             flag_clientReceive = true;
-            Thread thClient = new Thread(ServerAcceptFun);
-            thClient.Start(server);
+            Thread thAccept = new Thread(ServerAcceptFun);
+            thAccept.Start(server);
             return server;
         }
 
